@@ -1,0 +1,9 @@
+using Velsatra.Appearance;
+using UnityEngine;
+namespace Velsatra.Equipment.Parts
+{
+    [CreateAssetMenu(menuName = "Velsatra/Equipment/Equipment/Boots")]
+    public class Boots : Equipment<BootsEquipmentAppearance>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Velsatra.Appearance;
+using UnityEngine;
+
+namespace Velsatra.Equipment.Parts
+{
+    [CreateAssetMenu(menuName = "Velsatra/Equipment/Equipment/Gloves")]
+    public class Gloves : Equipment<GlovesEquipmentAppearance>
+    {
+
+    }
+}
