@@ -46,6 +46,7 @@ namespace Velsatra.Equipment.UI
             eq.Renotify();
 
             GameInput inputActions = new GameInput();
+            inputActions.Basic.Equipment.performed += context => Toggle();
             inputActions.Basic.Enable();
         }
 

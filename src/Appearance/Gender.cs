@@ -1,0 +1,8 @@
+namespace Velsatra.Appearance
+{
+    public enum Gender
+    {
+        male,
+        female
+    }
+}

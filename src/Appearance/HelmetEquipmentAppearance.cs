@@ -1,0 +1,9 @@
+using System;
+
+namespace Velsatra.Appearance
+{
+    [Serializable]
+    public class HelmetEquipmentAppearance : AppearanceData
+    {
+    }
+}
