@@ -41,7 +41,7 @@ namespace Velsatra.Appearance
 
         public virtual string GetPath(Gender gender)
         {
-            if ((int)gender == (int)Gender.male)
+            if (gender == Gender.male)
             {
                 return MalePath;
             }
