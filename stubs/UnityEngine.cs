@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (namespaces UnityEngine and UnityEngine.UI): only the members that
+// Stand-in for the Unity engine (namespace UnityEngine): only the members that
 // Velsatra's scripts, the example and the tests call, doing what the engine does for them.
 using System;
 using System.Collections.Generic;
@@ -186,12 +186,5 @@ namespace UnityEngine
                 behaviour.Call("Start");
             }
         }
-    }
-}
-
-namespace UnityEngine.UI
-{
-    public class GridLayoutGroup
-    {
     }
 }

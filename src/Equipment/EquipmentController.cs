@@ -2,7 +2,6 @@ using Velsatra.Appearance;
 using Velsatra.Equipment.Parts;
 using System;
 using UnityEngine;
-using static UnityEngine.UI.GridLayoutGroup;
 
 namespace Velsatra.Equipment
 {
